@@ -1,0 +1,12 @@
+using UnityEngine;
+public class BOTONES : MonoBehaviour {
+	
+	void Start () 
+	{
+	
+	}
+	
+	void Update () 
+	{
+	}
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class BotonEscenas : MonoBehaviour {
+	
+	
+ public AudioClip boton3;
+ public GameObject Camara;
+	
+	void Start () 
+	{
+	
+	}
+	
+	void Update () 
+	{
+		
+		if (Input.touches.Length <= 0) 
+		{
+		
+		} else if(guiText != null) 
+		{	
+			
+		if (guiText.HitTest (Input.GetTouch(0).position)  )
+		{
+			
+			audio.PlayOneShot( boton3 );
+			 
+     		Camara.animation.Play("Scenas");
+            
+        }
+			
+		}
+		
+	}
+	
+	void OnMouseDown() 
+	{
+	    audio.PlayOneShot( boton3 );
+			 
+     	Camara.animation.Play("Scenas");
+		
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class BotonInfoAtras : MonoBehaviour {
+	
+	
+ public AudioClip boton3;
+ public GameObject Camara;
+
+	void Start () 
+	{
+	}
+	
+	void Update () 
+	{
+		
+		if (Input.touches.Length <= 0) 
+		{
+		
+		} else if(guiText != null) 
+		{	
+			
+		if (guiText.HitTest (Input.GetTouch(0).position)  )
+		{
+			
+		 	audio.PlayOneShot( boton3 );
+     		Camara.animation.Play("InfoAMenu");
+            
+        }
+			
+		}
+		
+	}
+	
+		void OnMouseDown() 
+	{
+	        audio.PlayOneShot( boton3 );
+     		Camara.animation.Play("InfoAMenu");
+		
+	}
+}
