@@ -21,15 +21,13 @@ namespace UnityEngine
 
 		public string tag { get { return gameObject.tag; } }
 
-		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
+		public GUIText guiText { get { return gameObject.GetComponent<GUIText>(); } }
 
-		public GUIText guiText { get { return GetComponent<GUIText>(); } }
+		public GUITexture guiTexture { get { return gameObject.GetComponent<GUITexture>(); } }
 
-		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
+		public AudioSource audio { get { return gameObject.GetComponent<AudioSource>(); } }
 
-		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-
-		public Animation animation { get { return GetComponent<Animation>(); } }
+		public Animation animation { get { return gameObject.GetComponent<Animation>(); } }
 	}
 
 	public class Behaviour : Component { }
