@@ -20,7 +20,7 @@ public class BotonEscenas : MonoBehaviour {
 		} else if(guiText != null) 
 		{	
 			
-		if (guiText.HitTest (Input.GetTouch(0).position)  )
+		if (guiText.HitTest (Input.GetTouch(0).position) && Input.GetTouch(0).phase == TouchPhase.Began)
 		{
 			
 			audio.PlayOneShot( boton3 );

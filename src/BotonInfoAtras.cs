@@ -19,7 +19,7 @@ public class BotonInfoAtras : MonoBehaviour {
 		} else if(guiText != null) 
 		{	
 			
-		if (guiText.HitTest (Input.GetTouch(0).position)  )
+		if (guiText.HitTest (Input.GetTouch(0).position) && Input.GetTouch(0).phase == TouchPhase.Began)
 		{
 			
 		 	audio.PlayOneShot( boton3 );

@@ -26,7 +26,7 @@ public class SalirAlMenu : MonoBehaviour {
 			
 		}
 		
-		if (Input.GetButton("s"))
+		if (Input.GetKey("s"))
 		{
 		   Application.LoadLevel("Menu_Principal");
 			

@@ -170,9 +170,13 @@ namespace UnityEngine
 		public static void OpenURL(string url) { openedURL = url; }
 	}
 
+	public enum TouchPhase { Began, Stationary }
+
 	public struct Touch
 	{
 		public Vector2 position;
+
+		public TouchPhase phase;
 	}
 
 	public static class Input
@@ -186,9 +190,18 @@ namespace UnityEngine
 
 		public static Touch GetTouch(int index) { return touches[index]; }
 
-		public static bool GetButtonDown(string buttonName) { return down.Contains(buttonName); }
+		// The virtual buttons of the default input settings; any other name throws, as in the engine.
+		private static readonly string[] botones = { "Horizontal", "Vertical", "Fire1", "Fire2", "Fire3", "Jump", "Submit", "Cancel" };
 
-		public static bool GetButton(string buttonName) { return down.Contains(buttonName); }
+		public static bool GetButtonDown(string buttonName) { return GetButton(buttonName); }
+
+		public static bool GetButton(string buttonName)
+		{
+			if (System.Array.IndexOf(botones, buttonName) < 0) throw new System.ArgumentException("Input Button " + buttonName + " is not setup.");
+			return down.Contains(buttonName);
+		}
+
+		public static bool GetKey(string name) { return down.Contains(name); }
 
 		public static bool GetKeyDown(string name) { return down.Contains(name); }
 	}

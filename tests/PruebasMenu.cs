@@ -124,13 +124,13 @@ public class PruebasMenu : Escena
 	[Fact]
 	public void J12_los_botones_del_menu_suenan_y_mueven_la_camara()
 	{
-		MueveCamara<BotonEscenas>("Scenas", true);
-		MueveCamara<BotonEscenasAtras>("ScenasAMenu", false);
-		MueveCamara<BotonInfo>("Info", true);
-		MueveCamara<BotonInfoAtras>("InfoAMenu", false);
+		MueveCamara<BotonEscenas>("Scenas");
+		MueveCamara<BotonEscenasAtras>("ScenasAMenu");
+		MueveCamara<BotonInfo>("Info");
+		MueveCamara<BotonInfoAtras>("InfoAMenu");
 	}
 
-	private static void MueveCamara<T>(string animacion, bool conToque) where T : MonoBehaviour, new()
+	private static void MueveCamara<T>(string animacion) where T : MonoBehaviour, new()
 	{
 		dynamic boton = Boton<T>();
 		AudioSource audio = ((T)boton).gameObject.AddComponent<AudioSource>();
@@ -139,9 +139,14 @@ public class PruebasMenu : Escena
 		boton.boton3 = new AudioClip();
 		boton.Camara = camara;
 		Tocar(10, 10);
-		Llamar(boton, conToque ? "Update" : "OnMouseDown");
+		Llamar(boton, "Update");
+		// The finger stays on the button the next frame: the tap counts once.
+		Input.touches[0].phase = TouchPhase.Stationary;
+		Llamar(boton, "Update");
 		Assert.Equal(new[] { (AudioClip)boton.boton3 }, audio.played);
 		Assert.True(camara.animation.IsPlaying(animacion));
+		Llamar(boton, "OnMouseDown");
+		Assert.Equal(2, audio.played.Count);
 	}
 
 	[Fact]
