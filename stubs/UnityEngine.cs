@@ -190,16 +190,7 @@ namespace UnityEngine
 
 		public static Touch GetTouch(int index) { return touches[index]; }
 
-		// The virtual buttons of the default input settings; any other name throws, as in the engine.
-		private static readonly string[] botones = { "Horizontal", "Vertical", "Fire1", "Fire2", "Fire3", "Jump", "Submit", "Cancel" };
-
-		public static bool GetButtonDown(string buttonName) { return GetButton(buttonName); }
-
-		public static bool GetButton(string buttonName)
-		{
-			if (System.Array.IndexOf(botones, buttonName) < 0) throw new System.ArgumentException("Input Button " + buttonName + " is not setup.");
-			return down.Contains(buttonName);
-		}
+		public static bool GetButtonDown(string buttonName) { return down.Contains(buttonName); }
 
 		public static bool GetKey(string name) { return down.Contains(name); }
 
