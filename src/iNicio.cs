@@ -11,7 +11,7 @@ public class iNicio : MonoBehaviour
 	 
 		Screen.showCursor = false;
 		
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		HoraDelSiguienteDo=Time.time+EsperaAlPrimerDo;
 	}

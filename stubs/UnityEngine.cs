@@ -215,6 +215,11 @@ namespace UnityEngine
 		public static int height;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Debug
 	{
 		public static void Log(object message) { System.Console.WriteLine(message); }
