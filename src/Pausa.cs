@@ -28,7 +28,7 @@ public class Pausa : MonoBehaviour
 		}
 		// Only the first touch is tested; while it stays on the button this repeats every frame,
 		// leaving the same state.
-		if (base.guiTexture != null && base.guiTexture.HitTest(Input.GetTouch(0).position))
+		if (guiTexture != null && guiTexture.HitTest(Input.GetTouch(0).position))
 		{
 			Time.timeScale = 0f;
 			this.pausa.SetActive(false);

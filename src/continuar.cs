@@ -27,7 +27,7 @@ public class continuar : MonoBehaviour
 			return;
 		}
 		// Only the first touch is checked against the button's screen area.
-		if (base.guiTexture != null && base.guiTexture.HitTest(Input.GetTouch(0).position))
+		if (guiTexture != null && guiTexture.HitTest(Input.GetTouch(0).position))
 		{
 			Time.timeScale = 1f;
 			this.pausa.SetActive(true);

@@ -15,7 +15,7 @@ public class irAMenu : MonoBehaviour
 		{
 			return;
 		}
-		if (base.guiText != null && base.guiText.HitTest(Input.GetTouch(0).position))
+		if (guiText != null && guiText.HitTest(Input.GetTouch(0).position))
 		{
 			Application.LoadLevel("02-MenuPrincipal");
 		}

@@ -16,7 +16,7 @@ public class salir : MonoBehaviour
 		{
 			return;
 		}
-		if (base.guiTexture != null && base.guiTexture.HitTest(Input.GetTouch(0).position))
+		if (guiTexture != null && guiTexture.HitTest(Input.GetTouch(0).position))
 		{
 			Time.timeScale = 1f;
 			Application.LoadLevel("02-MenuPrincipal");
