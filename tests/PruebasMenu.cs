@@ -1,5 +1,5 @@
 /*
- * The intro and the main menu: J1 to J4 and J11 to J14's menu half.
+ * The intro and the main menu, with the menu half of the PC or Android choice.
  */
 using UnityEngine;
 using Xunit;
@@ -7,7 +7,7 @@ using Xunit;
 public class PruebasMenu : Escena
 {
 	[Fact]
-	public void J1_la_intro_pasa_al_menu_con_un_toque_o_Fire1()
+	public void la_intro_pasa_al_menu_con_un_toque_o_Fire1()
 	{
 		iNicio intro = new GameObject("intro").AddComponent<iNicio>();
 		intro.EsperaAlPrimerDo = 5;
@@ -29,7 +29,7 @@ public class PruebasMenu : Escena
 	}
 
 	[Fact]
-	public void J1_sin_entrada_la_intro_pasa_al_menu_al_llegar_la_hora_y_de_nuevo_cada_TiempoEntreDos()
+	public void sin_entrada_la_intro_pasa_al_menu_al_llegar_la_hora_y_de_nuevo_cada_TiempoEntreDos()
 	{
 		iNicio intro = new GameObject("intro").AddComponent<iNicio>();
 		intro.EsperaAlPrimerDo = 5;
@@ -49,7 +49,7 @@ public class PruebasMenu : Escena
 	[InlineData(0, "carga1")]
 	[InlineData(9, "carga10")]
 	[InlineData(10, null)]
-	public void J2_Play_carga_el_nivel_siguiente_al_guardado(int guardado, string escena)
+	public void Play_carga_el_nivel_siguiente_al_guardado(int guardado, string escena)
 	{
 		PlayerPrefs.SetInt("NivelGuardado", guardado);
 		BotonPlay play = Boton<BotonPlay>();
@@ -59,7 +59,7 @@ public class PruebasMenu : Escena
 	}
 
 	[Fact]
-	public void J2_un_toque_fuera_del_boton_o_sin_GUIText_no_hace_nada_y_uno_dentro_si()
+	public void un_toque_fuera_del_boton_o_sin_GUIText_no_hace_nada_y_uno_dentro_si()
 	{
 		PlayerPrefs.SetInt("NivelGuardado", 4);
 		BotonPlay play = Boton<BotonPlay>();
@@ -76,7 +76,7 @@ public class PruebasMenu : Escena
 	}
 
 	[Fact]
-	public void J3_la_seleccion_de_nivel_carga_su_pantalla_de_carga()
+	public void la_seleccion_de_nivel_carga_su_pantalla_de_carga()
 	{
 		CargarNivelDeEtapas etapa = Boton<CargarNivelDeEtapas>();
 		etapa.numeroDeCarga = 10;
@@ -88,7 +88,7 @@ public class PruebasMenu : Escena
 	[Theory]
 	[InlineData(3, 4)]
 	[InlineData(11, 0)]
-	public void J4_los_candados_muestran_desbloqueados_los_niveles_2_a_N_mas_1(int guardado, int ultimoAbierto)
+	public void los_candados_muestran_desbloqueados_los_niveles_2_a_N_mas_1(int guardado, int ultimoAbierto)
 	{
 		NivelGuardadoCargaIma candados = new GameObject("candados").AddComponent<NivelGuardadoCargaIma>();
 		GameObject[] abierto = new GameObject[11], cerrado = new GameObject[11];
@@ -112,7 +112,7 @@ public class PruebasMenu : Escena
 	}
 
 	[Fact]
-	public void J11_borrar_datos_pone_a_cero_el_progreso()
+	public void borrar_datos_pone_a_cero_el_progreso()
 	{
 		PlayerPrefs.SetInt("NivelGuardado", 9);
 		for (int n = 2; n <= 10; n++) PlayerPrefs.SetInt("nivel" + n, 1);
@@ -122,7 +122,7 @@ public class PruebasMenu : Escena
 	}
 
 	[Fact]
-	public void J12_los_botones_del_menu_suenan_y_mueven_la_camara()
+	public void los_botones_del_menu_suenan_y_mueven_la_camara()
 	{
 		MueveCamara<BotonEscenas>("Scenas");
 		MueveCamara<BotonEscenasAtras>("ScenasAMenu");
@@ -150,7 +150,7 @@ public class PruebasMenu : Escena
 	}
 
 	[Fact]
-	public void J13_otros_juegos_abre_la_tienda_del_boton_pulsado_solo_mientras_esta_activo()
+	public void otros_juegos_abre_la_tienda_del_boton_pulsado_solo_mientras_esta_activo()
 	{
 		OtrosGames otros = new GameObject("otros").AddComponent<OtrosGames>();
 		Screen.width = 960;

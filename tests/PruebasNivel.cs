@@ -1,5 +1,5 @@
 /*
- * Loading screens, the levels' start and end, pause and the ways out: J5 to J10 and J14.
+ * Loading screens, the levels' start and end, pause, the ways out and the PC or Android controls.
  */
 using UnityEngine;
 using Xunit;
@@ -7,7 +7,7 @@ using Xunit;
 public class PruebasNivel : Escena
 {
 	[Fact]
-	public void J5_la_pantalla_de_carga_carga_su_nivel_a_los_11_s_y_luego_cada_5_s()
+	public void la_pantalla_de_carga_carga_su_nivel_a_los_11_s_y_luego_cada_5_s()
 	{
 		cargarNivel carga = new GameObject("carga").AddComponent<cargarNivel>();
 		carga.cargarNNivel = 7;
@@ -40,7 +40,7 @@ public class PruebasNivel : Escena
 	}
 
 	[Fact]
-	public void J6_al_llegar_a_la_meta_se_guarda_el_progreso_y_se_carga_el_siguiente()
+	public void al_llegar_a_la_meta_se_guarda_el_progreso_y_se_carga_el_siguiente()
 	{
 		Llamar(Meta(4, 4), "OnTriggerEnter", Jugador("entroEnCollider"));
 		Assert.Equal(4, PlayerPrefs.GetInt("NivelGuardado"));
@@ -49,7 +49,7 @@ public class PruebasNivel : Escena
 	}
 
 	[Fact]
-	public void J6_un_nivel_repetido_no_toca_el_progreso_el_ultimo_lleva_a_felicidades_y_otra_etiqueta_no_hace_nada()
+	public void un_nivel_repetido_no_toca_el_progreso_el_ultimo_lleva_a_felicidades_y_otra_etiqueta_no_hace_nada()
 	{
 		PlayerPrefs.SetInt("NivelGuardado", 6);
 		PlayerPrefs.SetInt("nivel2", 1);
@@ -71,7 +71,7 @@ public class PruebasNivel : Escena
 	[Theory]
 	[InlineData(0)]
 	[InlineData(1)]
-	public void J14_el_menu_guarda_PC_o_Android_y_el_nivel_activa_ese_jugador_y_camara(int pcOAndroid)
+	public void el_menu_guarda_PC_o_Android_y_el_nivel_activa_ese_jugador_y_camara(int pcOAndroid)
 	{
 		PCoANiNICIO menu = new GameObject("menu").AddComponent<PCoANiNICIO>();
 		menu.PC0oAN1 = pcOAndroid;
@@ -105,7 +105,7 @@ public class PruebasNivel : Escena
 	}
 
 	[Fact]
-	public void J7_J8_pausa_para_el_juego_y_continuar_lo_reanuda()
+	public void pausa_para_el_juego_y_continuar_lo_reanuda()
 	{
 		Pausa pausa = Boton<Pausa, GUITexture>();
 		GameObject[] objetos = Menu(pausa);
@@ -124,7 +124,7 @@ public class PruebasNivel : Escena
 	}
 
 	[Fact]
-	public void J9_volver_al_menu_por_salir_irAMenu_o_SalirAlMenu()
+	public void volver_al_menu_por_salir_irAMenu_o_SalirAlMenu()
 	{
 		Time.timeScale = 0;
 		Tocar(10, 10);
@@ -145,7 +145,7 @@ public class PruebasNivel : Escena
 	}
 
 	[Fact]
-	public void J10_salir_cierra_la_aplicacion()
+	public void salir_cierra_la_aplicacion()
 	{
 		Time.timeScale = 0;
 		Salir boton = Boton<Salir>();

@@ -1,5 +1,5 @@
 /*
- * The zombie's animations, finding a component by name, and the ads: J15 to J18.
+ * The zombie's animations, finding a component by name, and the ads.
  */
 using System.IO;
 using UnityEngine;
@@ -13,7 +13,7 @@ public class PruebasZombi : Escena
 	}
 
 	[Fact]
-	public void J15_el_zombi_camina_con_un_toque_y_queda_parado_sin_ninguno()
+	public void el_zombi_camina_con_un_toque_y_queda_parado_sin_ninguno()
 	{
 		Anima<SiSeTocaAnimar>();
 		Application.LoadLevel(null);
@@ -37,7 +37,7 @@ public class PruebasZombi : Escena
 	}
 
 	[Fact]
-	public void J16_el_zombi_camina_con_w_a_s_o_d()
+	public void el_zombi_camina_con_w_a_s_o_d()
 	{
 		Animation zombi = Zombi("Zombi22");
 		SiSeTocaAWSD teclas = new GameObject("teclas").AddComponent<SiSeTocaAWSD>();
@@ -51,7 +51,7 @@ public class PruebasZombi : Escena
 	}
 
 	[Fact]
-	public void J17_obtenerComponente_da_el_componente_del_objeto_o_avisa_y_da_null()
+	public void obtenerComponente_da_el_componente_del_objeto_o_avisa_y_da_null()
 	{
 		Animation zombi = Zombi("Zombi");
 		Assert.Same(zombi, ObtenerScript.obtenerComponente<Animation>("Zombi"));
@@ -71,7 +71,7 @@ public class PruebasZombi : Escena
 	}
 
 	[Fact]
-	public void J18_los_anuncios_se_preparan_al_empezar_la_escena_y_AdBuddizLLamar_pide_uno()
+	public void los_anuncios_se_preparan_al_empezar_la_escena_y_AdBuddizLLamar_pide_uno()
 	{
 		foreach (MonoBehaviour script in new MonoBehaviour[] { new GameObject("a").AddComponent<AdBuddizInicio>(), new GameObject("b").AddComponent<PrimeraEcenaAdBuddiz>() })
 		{
